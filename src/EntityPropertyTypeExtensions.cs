@@ -7,14 +7,14 @@ namespace Volo.Abp.LowCode;
 public static class EntityPropertyTypeExtensions
 {
     /// <summary>
-    /// Order matters: lookups by CLR type return the first match, so int maps to Int32 rather than
+    /// Order matters: lookups by CLR type return the first match, so int maps to Int rather than
     /// Enum, string to String, decimal to Decimal.
     /// </summary>
     private static readonly IReadOnlyList<EntityPropertyTypeDefinition> Definitions =
     [
         new(EntityPropertyType.String, typeof(string), "string", false, () => string.Empty),
-        new(EntityPropertyType.Int32, typeof(int), "int", true, () => 0, int.MinValue, int.MaxValue),
-        new(EntityPropertyType.Int64, typeof(long), "long", true, () => 0L, long.MinValue, long.MaxValue),
+        new(EntityPropertyType.Int, typeof(int), "int", true, () => 0, int.MinValue, int.MaxValue),
+        new(EntityPropertyType.Long, typeof(long), "long", true, () => 0L, long.MinValue, long.MaxValue),
         new(EntityPropertyType.Decimal, typeof(decimal), "decimal", true, () => 0m, decimal.MinValue,
             decimal.MaxValue),
         new(EntityPropertyType.DateTime, typeof(DateTime), "DateTime", false, () => DateTime.Now, DateTime.MinValue,
@@ -22,13 +22,13 @@ public static class EntityPropertyTypeExtensions
         new(EntityPropertyType.Boolean, typeof(bool), "bool", false, () => false),
         new(EntityPropertyType.Guid, typeof(Guid), "Guid", false, () => Guid.Empty, Guid.Empty, Guid.Empty),
         new(EntityPropertyType.Enum, typeof(int), "int", false, () => 0),
-        new(EntityPropertyType.DateOnly, typeof(DateOnly), "DateOnly", false, () => DateOnly.FromDateTime(DateTime.Today),
+        new(EntityPropertyType.Date, typeof(DateOnly), "DateOnly", false, () => DateOnly.FromDateTime(DateTime.Today),
             DateOnly.MinValue, DateOnly.MaxValue),
-        new(EntityPropertyType.TimeOnly, typeof(TimeOnly), "TimeOnly", false,
+        new(EntityPropertyType.Time, typeof(TimeOnly), "TimeOnly", false,
             () => TimeOnly.MinValue, TimeOnly.MinValue, TimeOnly.MaxValue),
-        new(EntityPropertyType.MultipleLineString, typeof(string), "string", false, () => string.Empty),
-        new(EntityPropertyType.Binary, typeof(string), "string", false, () => string.Empty),
-        new(EntityPropertyType.Decimal2, typeof(decimal), "decimal", true, () => 0m, decimal.MinValue, decimal.MaxValue),
+        new(EntityPropertyType.File, typeof(string), "string", false, () => string.Empty),
+        new(EntityPropertyType.Image, typeof(string), "string", false, () => string.Empty),
+        new(EntityPropertyType.Money, typeof(decimal), "decimal", true, () => 0m, decimal.MinValue, decimal.MaxValue),
     ];
 
     public static IReadOnlyList<EntityPropertyTypeDefinition> GetDefinitions()
@@ -106,13 +106,13 @@ public static class EntityPropertyTypeExtensions
         var actual = type.GetOrDefault();
 
         // String kinds never get a "?" suffix, whatever the nullable flag is.
-        if (actual is EntityPropertyType.String or EntityPropertyType.MultipleLineString
-            or EntityPropertyType.Binary)
+        if (actual is EntityPropertyType.String or EntityPropertyType.File
+            or EntityPropertyType.Image)
         {
             return "string";
         }
 
-        // Example: Int32 with nullable true gives "int?", with false gives "int".
+        // Example: Int with nullable true gives "int?", with false gives "int".
         return actual.GetDefinition().CSharpTypeName + (nullable ? "?" : "");
     }
 

@@ -101,3 +101,30 @@ public class ScriptTestInterceptorInputDto
     /// </summary>
     public Dictionary<string, object?> Data { get; set; } = new();
 }
+
+public class ScriptTestRequestDto
+{
+    public string? Method { get; set; }
+
+    public string? Path { get; set; }
+
+    public Dictionary<string, string> Query { get; set; } = new();
+
+    public Dictionary<string, string> Headers { get; set; } = new();
+
+    public object? Body { get; set; }
+}
+
+/// <summary>
+/// A canned answer for an HTTP call the script makes during the test.
+/// </summary>
+public class ScriptTestHttpMockDto
+{
+    public string? Method { get; set; }
+
+    public string? Url { get; set; }
+
+    public int StatusCode { get; set; }
+
+    public object? Body { get; set; }
+}

@@ -1,0 +1,27 @@
+// Stand-in for the framework: the argument guards the library calls.
+using System;
+
+namespace Volo.Abp;
+
+public static class Check
+{
+    public static T NotNull<T>(T value, string parameterName)
+    {
+        if (value == null)
+        {
+            throw new ArgumentNullException(parameterName);
+        }
+
+        return value;
+    }
+
+    public static string NotNullOrWhiteSpace(string? value, string parameterName)
+    {
+        if (string.IsNullOrWhiteSpace(value))
+        {
+            throw new ArgumentException($"{parameterName} can not be null, empty or white space!", parameterName);
+        }
+
+        return value;
+    }
+}
