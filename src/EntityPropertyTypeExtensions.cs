@@ -93,7 +93,7 @@ public static class EntityPropertyTypeExtensions
         }
 
         // Unknown types give the zero value of the enum rather than null.
-        return default;
+        return default(EntityPropertyType);
     }
 
     public static Type ToClrType(this EntityPropertyType? type)
