@@ -10,8 +10,7 @@ public class BusinessException : Exception
 
     public LogLevel LogLevel { get; set; }
 
-    public BusinessException(string? code = null, string? message = null, LogLevel logLevel = LogLevel.Warning)
-        : base(message)
+    public BusinessException(string? code = null, LogLevel logLevel = LogLevel.Warning)
     {
         Code = code;
         LogLevel = logLevel;
