@@ -27,7 +27,7 @@ namespace Volo.Abp.Localization
     {
         public LocalizationResource Add<TResource>(string? defaultCultureName = null)
         {
-            var resource = new LocalizationResource(typeof(TResource), defaultCultureName);
+            var resource = new LocalizationResource(defaultCultureName);
             Add(typeof(TResource), resource);
             return resource;
         }
@@ -35,8 +35,6 @@ namespace Volo.Abp.Localization
 
     public class LocalizationResource
     {
-        public Type ResourceType { get; }
-
         public string? DefaultCultureName { get; }
 
         public List<Type> BaseResourceTypes { get; } = new();
@@ -46,9 +44,8 @@ namespace Volo.Abp.Localization
         /// </summary>
         public List<string> VirtualJsonPaths { get; } = new();
 
-        public LocalizationResource(Type resourceType, string? defaultCultureName)
+        public LocalizationResource(string? defaultCultureName)
         {
-            ResourceType = resourceType;
             DefaultCultureName = defaultCultureName;
         }
 
