@@ -171,7 +171,7 @@ public static class LowCodeModelMutationContract
 
     private static BusinessException CreateBusinessException(LowCodeModelMutationOperationInput? operation = null)
     {
-        var exception = new BusinessException("LowCode:InvalidModelMutation", logLevel: LogLevel.Warning);
+        var exception = new BusinessException(LowCodeErrorCodes.InvalidModelMutation, logLevel: LogLevel.Warning);
         if (operation == null) return exception;
         // A target list becomes one slash-joined path for the error data. For example, ["a","b"]
         // becomes "a/b".
