@@ -177,7 +177,7 @@ public sealed class LowCodeModelLayerOverrideRuleDto
     /// Runtime behavior for already-authored deltas when this feature is disabled.
     /// </summary>
     [System.ComponentModel.Description("Runtime behavior for already-authored deltas when this feature is disabled.")]
-    public string DisabledRuntimeBehavior { get; set; } = "ignoreAndWarn";
+    public string DisabledRuntimeBehavior { get; set; } = LowCodeModelLayerOverridePolicy.IgnoreAndWarnDisabledRuntimeBehavior;
 
     /// <summary>
     /// Semantic target kind affected by this rule, for example entityProperty.
@@ -243,7 +243,7 @@ public sealed class LowCodeLayerOverrideFeatureDto
     /// Runtime behavior for already-authored deltas when this feature is disabled.
     /// </summary>
     [System.ComponentModel.Description("Runtime behavior for already-authored deltas when this feature is disabled.")]
-    public string DisabledRuntimeBehavior { get; set; } = "ignoreAndWarn";
+    public string DisabledRuntimeBehavior { get; set; } = LowCodeModelLayerOverridePolicy.IgnoreAndWarnDisabledRuntimeBehavior;
 
     /// <summary>
     /// Human-readable summary for tools and UI clients.
