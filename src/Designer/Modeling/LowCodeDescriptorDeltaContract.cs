@@ -107,6 +107,6 @@ public static class LowCodeDescriptorDeltaContracts
         // silences the nullable warning.
         contract = All.FirstOrDefault(item => string.Equals(item.Category, category, StringComparison.OrdinalIgnoreCase))!;
         // Returns false and leaves contract null when no category matches.
-        return contract != null!;
+        return contract != null;
     }
 }
