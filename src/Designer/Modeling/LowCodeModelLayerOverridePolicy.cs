@@ -56,9 +56,8 @@ public static class LowCodeModelLayerOverridePolicy
     public const string InheritedEntityPropertyAppliesWhen = "The current designer layer extends an entity property defined in a lower model layer.";
 
     /// <summary>
-    /// Fields an upper layer may overwrite on an inherited entity property. These must stay in step
-    /// with the editable fields of the entity-property presentation rule below, which lists the
-    /// same value separately.
+    /// Fields an upper layer may overwrite on an inherited entity property. Copied into the
+    /// entity-property presentation rule below with ToArray.
     /// </summary>
     public static IReadOnlyList<string> InheritedEntityPropertyEditableFields { get; } =
         ["displayName"];
@@ -107,7 +106,7 @@ public static class LowCodeModelLayerOverridePolicy
             EntitiesPropertiesPresentationFeatureKey,
             InheritedEntityPropertyTargetKind,
             InheritedEntityPropertyAppliesWhen,
-            ["displayName"],
+            InheritedEntityPropertyEditableFields.ToArray(),
             Array.Empty<string>(),
             InheritedEntityPropertyImmutableFields.ToArray(),
             InheritedEntityPropertyReason,
@@ -117,7 +116,7 @@ public static class LowCodeModelLayerOverridePolicy
             InheritedEntityPropertyTargetKind,
             InheritedEntityPropertyAppliesWhen,
             Array.Empty<string>(),
-            ["validators"],
+            InheritedEntityPropertyEditableChildScopes.ToArray(),
             InheritedEntityPropertyImmutableFields.ToArray(),
             InheritedEntityPropertyValidatorReason,
             "When a property is defined in a lower layer, the current layer may add, update, or remove only validators that belong to the current layer."),
