@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text.Json;
 using Microsoft.Extensions.Logging;
-using Volo.Abp;
 
 namespace Volo.Abp.LowCode.Designer.Modeling;
 

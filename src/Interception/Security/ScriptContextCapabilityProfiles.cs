@@ -1,5 +1,3 @@
-using System;
-
 namespace Volo.Abp.LowCode.Interception.Security;
 
 /// <summary>
